@@ -2,7 +2,7 @@ using System.IO;
 using BelmeZa;
 using Xunit;
 
-// Every path test stands in this one class, since LoadResource changes the working directory and
+// Every path test stands in this one class, since the LoadResource test changes the working directory and
 // xunit runs classes side by side.
 public class IglooPathTests
 {

@@ -123,7 +123,7 @@ namespace UnityEngine
 
 		public Vector2 CalcSize(GUIContent content)
 		{
-			string[] lines = (content.text ?? string.Empty).Split('\n');
+			string[] lines = content.text.Split('\n');
 			int longest = 0;
 			foreach (string line in lines)
 			{
