@@ -2,8 +2,8 @@ using System.IO;
 using BelmeZa;
 using Xunit;
 
-// Every path test stands in this one class, since the LoadResource test changes the working directory and
-// xunit runs classes side by side.
+// Every path test stands in this one class, since the LoadResource test changes the working
+// directory and xunit runs classes side by side.
 public class IglooPathTests
 {
 	[Fact]
