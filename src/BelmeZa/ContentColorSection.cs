@@ -4,8 +4,8 @@ using UnityEngine;
 namespace BelmeZa
 {
 	/// <summary>
-	/// Sets the GUI content colour until Dispose, which puts back the one that was in force before, so
-	/// sections can be nested.
+	/// Sets the GUI content colour until Dispose, which puts back the one that was in force
+	/// before, so sections can be nested.
 	/// </summary>
 	public struct ContentColorSection : IDisposable
 	{
