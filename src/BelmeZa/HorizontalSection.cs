@@ -9,6 +9,11 @@ namespace BelmeZa
 	/// </summary>
 	public struct HorizontalSection : IDisposable
 	{
+		public HorizontalSection()
+		{
+			GUILayout.BeginHorizontal();
+		}
+
 		public HorizontalSection(params GUILayoutOption[] options)
 		{
 			GUILayout.BeginHorizontal(options);

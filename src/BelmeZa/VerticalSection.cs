@@ -9,6 +9,11 @@ namespace BelmeZa
 	/// </summary>
 	public struct VerticalSection : IDisposable
 	{
+		public VerticalSection()
+		{
+			GUILayout.BeginVertical();
+		}
+
 		public VerticalSection(params GUILayoutOption[] options)
 		{
 			GUILayout.BeginVertical(options);
