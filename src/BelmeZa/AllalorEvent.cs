@@ -40,12 +40,11 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1> action = this.m_Delegate;
 						// Delegate equality matches on target and method, so subscribing the same
 						// handler twice leaves a single entry.
-						foreach (Action<T1> action2 in action.GetInvocationList())
+						foreach (Action<T1> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1>)value)
+							if (handler == value)
 							{
 								return;
 							}
@@ -70,12 +69,11 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1> action = this.m_Delegate;
 						// Removal only happens when the handler is already in the list. Removing
 						// an unknown handler is a no-op.
-						foreach (Action<T1> action2 in action.GetInvocationList())
+						foreach (Action<T1> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1>)value)
+							if (handler == value)
 							{
 								this.m_Delegate = (Action<T1>)Delegate.Remove(this.m_Delegate, value);
 								return;
@@ -167,10 +165,9 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1, T2> action = this.m_Delegate;
-						foreach (Action<T1, T2> action2 in action.GetInvocationList())
+						foreach (Action<T1, T2> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1, T2>)value)
+							if (handler == value)
 							{
 								return;
 							}
@@ -195,10 +192,9 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1, T2> action = this.m_Delegate;
-						foreach (Action<T1, T2> action2 in action.GetInvocationList())
+						foreach (Action<T1, T2> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1, T2>)value)
+							if (handler == value)
 							{
 								this.m_Delegate = (Action<T1, T2>)Delegate.Remove(this.m_Delegate, value);
 								return;
@@ -279,10 +275,9 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1, T2, T3> action = this.m_Delegate;
-						foreach (Action<T1, T2, T3> action2 in action.GetInvocationList())
+						foreach (Action<T1, T2, T3> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1, T2, T3>)value)
+							if (handler == value)
 							{
 								return;
 							}
@@ -307,10 +302,9 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1, T2, T3> action = this.m_Delegate;
-						foreach (Action<T1, T2, T3> action2 in action.GetInvocationList())
+						foreach (Action<T1, T2, T3> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1, T2, T3>)value)
+							if (handler == value)
 							{
 								this.m_Delegate = (Action<T1, T2, T3>)Delegate.Remove(this.m_Delegate, value);
 								return;
@@ -391,10 +385,9 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1, T2, T3, T4> action = this.m_Delegate;
-						foreach (Action<T1, T2, T3, T4> action2 in action.GetInvocationList())
+						foreach (Action<T1, T2, T3, T4> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1, T2, T3, T4>)value)
+							if (handler == value)
 							{
 								return;
 							}
@@ -419,10 +412,9 @@ namespace BelmeZa
 				{
 					if (this.m_Delegate != null)
 					{
-						Action<T1, T2, T3, T4> action = this.m_Delegate;
-						foreach (Action<T1, T2, T3, T4> action2 in action.GetInvocationList())
+						foreach (Action<T1, T2, T3, T4> handler in this.m_Delegate.GetInvocationList())
 						{
-							if (action2 == (Action<T1, T2, T3, T4>)value)
+							if (handler == value)
 							{
 								this.m_Delegate = (Action<T1, T2, T3, T4>)Delegate.Remove(this.m_Delegate, value);
 								return;
