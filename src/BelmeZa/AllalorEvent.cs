@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using UnityEngine;
 
 namespace BelmeZa
@@ -34,9 +33,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -52,10 +49,6 @@ namespace BelmeZa
 					}
 					this.m_Delegate = (Action<T1>)Delegate.Combine(this.m_Delegate, value);
 				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
-				}
 			}
 			remove
 			{
@@ -63,9 +56,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -80,10 +71,6 @@ namespace BelmeZa
 							}
 						}
 					}
-				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
 				}
 			}
 		}
@@ -104,15 +91,9 @@ namespace BelmeZa
 		/// </summary>
 		public void Clear()
 		{
-			object delegateLock = this.DelegateLock;
-			Monitor.Enter(delegateLock);
-			try
+			lock (this.DelegateLock)
 			{
 				this.m_Delegate = null;
-			}
-			finally
-			{
-				Monitor.Exit(delegateLock);
 			}
 		}
 
@@ -159,9 +140,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -175,10 +154,6 @@ namespace BelmeZa
 					}
 					this.m_Delegate = (Action<T1, T2>)Delegate.Combine(this.m_Delegate, value);
 				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
-				}
 			}
 			remove
 			{
@@ -186,9 +161,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -201,10 +174,6 @@ namespace BelmeZa
 							}
 						}
 					}
-				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
 				}
 			}
 		}
@@ -219,15 +188,9 @@ namespace BelmeZa
 
 		public void Clear()
 		{
-			object delegateLock = this.DelegateLock;
-			Monitor.Enter(delegateLock);
-			try
+			lock (this.DelegateLock)
 			{
 				this.m_Delegate = null;
-			}
-			finally
-			{
-				Monitor.Exit(delegateLock);
 			}
 		}
 
@@ -269,9 +232,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -285,10 +246,6 @@ namespace BelmeZa
 					}
 					this.m_Delegate = (Action<T1, T2, T3>)Delegate.Combine(this.m_Delegate, value);
 				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
-				}
 			}
 			remove
 			{
@@ -296,9 +253,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -311,10 +266,6 @@ namespace BelmeZa
 							}
 						}
 					}
-				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
 				}
 			}
 		}
@@ -329,15 +280,9 @@ namespace BelmeZa
 
 		public void Clear()
 		{
-			object delegateLock = this.DelegateLock;
-			Monitor.Enter(delegateLock);
-			try
+			lock (this.DelegateLock)
 			{
 				this.m_Delegate = null;
-			}
-			finally
-			{
-				Monitor.Exit(delegateLock);
 			}
 		}
 
@@ -379,9 +324,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -395,10 +338,6 @@ namespace BelmeZa
 					}
 					this.m_Delegate = (Action<T1, T2, T3, T4>)Delegate.Combine(this.m_Delegate, value);
 				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
-				}
 			}
 			remove
 			{
@@ -406,9 +345,7 @@ namespace BelmeZa
 				{
 					return;
 				}
-				object delegateLock = this.DelegateLock;
-				Monitor.Enter(delegateLock);
-				try
+				lock (this.DelegateLock)
 				{
 					if (this.m_Delegate != null)
 					{
@@ -421,10 +358,6 @@ namespace BelmeZa
 							}
 						}
 					}
-				}
-				finally
-				{
-					Monitor.Exit(delegateLock);
 				}
 			}
 		}
@@ -439,15 +372,9 @@ namespace BelmeZa
 
 		public void Clear()
 		{
-			object delegateLock = this.DelegateLock;
-			Monitor.Enter(delegateLock);
-			try
+			lock (this.DelegateLock)
 			{
 				this.m_Delegate = null;
-			}
-			finally
-			{
-				Monitor.Exit(delegateLock);
 			}
 		}
 
